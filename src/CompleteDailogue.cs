@@ -20,14 +20,13 @@ public class CompleteDailogue : MonoBehaviour {
 		// Integer Random.Range excludes the max, so the reward is 1000 to 1999.
 		Earning = Random.Range (1000, 2000);
 		Debug.Log("UnlockAll :"+PlayerPrefs.GetInt ("UnlockedLevel")+"Level"+PlayerPrefs.GetInt ("Level"));
-		// When a higher level is already unlocked, the unlock count is raised by one and the next
-		// button keeps its scene setup.
-		if(PlayerPrefs.GetInt ("UnlockedLevel") > PlayerPrefs.GetInt ("Level"))
+		// Winning the highest unlocked level unlocks the next one.
+		if(PlayerPrefs.GetInt ("UnlockedLevel") <= PlayerPrefs.GetInt ("Level"))
 		{
 			PlayerPrefs.SetInt ("UnlockedLevel", PlayerPrefs.GetInt ("UnlockedLevel") + 1);
 			Debug.Log("UnlockAll :"+PlayerPrefs.GetInt ("UnlockedLevel"));
 		}
-		else if(PlayerPrefs.GetInt ("Level") < 10)
+		if(PlayerPrefs.GetInt ("Level") < 10)
 		{
 			nextButton.GetComponent<Button>().interactable = true;
 			nextButton.GetComponent<bubbleEffect>().enabled = true;

@@ -17,12 +17,12 @@ public class DialogTests {
 		int reward = PlayerPrefs.GetInt ("TotalEarning") - 500;
 		Assert.InRange (reward, 1000, 1999);
 		Assert.Contains ($"Earning: {reward}\n", output);
-		Assert.Contains ("pressable True, alpha 1, bubble True", output);
+		Assert.Contains ("UnlockedLevel: 4\nNext: pressable True, alpha 1, bubble True", output);
 		Assert.EndsWith ("LevelSelection\n", output);
 	}
 
 	[Theory]
-	[InlineData ("won Home Level=2 UnlockedLevel=5", "UnlockedLevel: 6\n", "MainMenu")]
+	[InlineData ("won Home Level=2 UnlockedLevel=5", "UnlockedLevel: 5\n", "MainMenu")]
 	[InlineData ("won Restart Level=10 UnlockedLevel=10", "pressable False, alpha 0.5, bubble False", "GamePlay")]
 	[InlineData ("failed Home TotalEarning=700", "Earning: 0\nTotalEarning: 700\n", "MainMenu")]
 	public void ShowsStateAndLoadsScene (string args, string state, string scene) {
